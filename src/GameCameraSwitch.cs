@@ -1,0 +1,38 @@
+using System;
+
+[Serializable]
+public class GameCameraSwitch : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject camera1;
+
+	public UnityEngine.GameObject cameraCompJeu;
+
+	public UnityEngine.GameObject LeftHandControls;
+
+	public UnityEngine.GameObject RightHandControls;
+
+	public UnityEngine.GameObject terrain;
+
+	public UnityEngine.Camera camera2;
+
+	public UnityEngine.GameObject jeu;
+
+	public virtual new void Start()
+	{
+		cameraCompJeu.SetActive(false);
+		camera2.orthographic = true;
+	}
+
+	public virtual new void OnMouseDown()
+	{
+		camera1.transform.localPosition = new UnityEngine.Vector3(227.89f, 159.2f, 150);
+		camera1.transform.eulerAngles = new UnityEngine.Vector3(90, 0, 0);
+		LeftHandControls.SetActive(false);
+		RightHandControls.SetActive(false);
+		camera2.orthographic = false;
+	}
+
+	public virtual new void Main()
+	{
+	}
+}
