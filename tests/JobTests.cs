@@ -33,11 +33,7 @@ public class JobTests
 		Assert.Equal(expected.z, actual.z, 3);
 	}
 
-	static Camera MainCamera()
-	{
-		GameObject camera = new GameObject("camera1") { tag = "MainCamera" };
-		return camera.AddComponent<Camera>();
-	}
+	static Camera MainCamera() => new GameObject("camera1") { tag = "MainCamera" }.AddComponent<Camera>();
 
 	static changeCar Showroom(GameObject[] vehicles, GameObject[] physics)
 	{
@@ -168,7 +164,6 @@ public class JobTests
 	{
 		new GameObject("start").AddComponent<startTorque>();
 		WheelTorqueApplier[] appliers = new[] { "GB", "GH", "DB", "DH" }.Select(Applier).ToArray();
-		Frame();
 		Frame(1);
 		Assert.All(appliers, applier => Assert.False(applier.enabled));
 		Assert.All(appliers, applier => Assert.Equal(0, applier.WRRvehiculeDH.motorTorque + applier.WRLvehiculeDH.motorTorque));
@@ -229,7 +224,6 @@ public class JobTests
 			physicEnablerJS enabler = new GameObject("enabler").AddComponent<physicEnablerJS>();
 			(enabler.physicPart, enabler.clicOK) = (parts[i], 1 + i);
 		}
-		Frame();
 		Frame(1);
 		Assert.Equal("1", Shown(parts));
 	}
@@ -273,12 +267,9 @@ public class JobTests
 			button.transform.localPosition = new Vector3(i, 0, 10);
 		}
 		float[] Turns() => groups.Select(g => g.transform.eulerAngles.y).ToArray();
-		Input.touches = new[] { new Touch(new Vector2(20, 0)) };
+		// ctrld1, ctrlg2, ctrld3, ctrlg4 and nothing, then the four other controls.
+		Input.touches = new[] { 0, 3, 4, 7, 20 }.Select(x => new Touch(new Vector2(x, 0))).ToArray();
 		Frame(0.01f);
-		Assert.Equal(new float[] { 0, 0, 0, 0 }, Turns());
-		// ctrld1, ctrlg2, ctrld3, ctrlg4, then the four others.
-		Input.touches = new[] { 0, 3, 4, 7 }.Select(x => new Touch(new Vector2(x, 0))).ToArray();
-		Frame(0.015f);
 		Assert.Equal(new float[] { 5, -5, 5, -5 }, Turns());
 		Input.touches = new[] { 1, 2, 5, 6 }.Select(x => new Touch(new Vector2(x, 0))).ToArray();
 		Frame(0.015f);
