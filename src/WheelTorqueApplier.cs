@@ -16,8 +16,11 @@ public class WheelTorqueApplier : UnityEngine.MonoBehaviour
 
 	public virtual new void torque()
 	{
-		WRRvehiculeDH.motorTorque = maxTorque;
-		WRLvehiculeDH.motorTorque = maxTorque;
+		if (enabled)
+		{
+			WRRvehiculeDH.motorTorque = maxTorque;
+			WRLvehiculeDH.motorTorque = maxTorque;
+		}
 	}
 
 	public virtual new void Main()

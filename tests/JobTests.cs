@@ -160,10 +160,12 @@ public class JobTests
 	}
 
 	[Fact]
-	public void StartTorqueKeepsTheTaggedAppliersFromStarting()
+	public void StartTorqueStopsTheTaggedAppliers()
 	{
+		// GB starts before startTorque disables it; the others never start.
+		WheelTorqueApplier early = Applier("GB");
 		new GameObject("start").AddComponent<startTorque>();
-		WheelTorqueApplier[] appliers = new[] { "GB", "GH", "DB", "DH" }.Select(Applier).ToArray();
+		WheelTorqueApplier[] appliers = new[] { "GH", "DB", "DH" }.Select(Applier).Append(early).ToArray();
 		Frame(1);
 		Assert.All(appliers, applier => Assert.False(applier.enabled));
 		Assert.All(appliers, applier => Assert.Equal(0, applier.WRRvehiculeDH.motorTorque + applier.WRLvehiculeDH.motorTorque));
