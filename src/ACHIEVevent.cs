@@ -17,7 +17,7 @@ public class ACHIEVevent : UnityEngine.MonoBehaviour
 		compte++;
 		if (compte == 2)
 		{
-			compte += -2;
+			compte -= 2;
 		}
 		if (compte == 0)
 		{

@@ -11,7 +11,7 @@ public class CarPrevButton : UnityEngine.MonoBehaviour
 
 	public virtual new void OnMouseDown()
 	{
-		button.GetComponent<changeCar>().decompte = button.GetComponent<changeCar>().decompte + -1;
+		button.GetComponent<changeCar>().decompte--;
 	}
 
 	public virtual new void Main()

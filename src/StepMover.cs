@@ -42,7 +42,7 @@ public class StepMover : UnityEngine.MonoBehaviour
 		}
 		if (score == 3)
 		{
-			score += -2;
+			score -= 2;
 		}
 	}
 

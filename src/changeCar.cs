@@ -48,7 +48,7 @@ public class changeCar : UnityEngine.MonoBehaviour
 	{
 		if (decompte == 5)
 		{
-			decompte += -5;
+			decompte -= 5;
 		}
 		if (decompte == -1)
 		{

@@ -16,7 +16,7 @@ public class rotate : UnityEngine.MonoBehaviour
 		compte++;
 		if (compte == 3)
 		{
-			compte += -2;
+			compte -= 2;
 		}
 		if (compte == 1)
 		{

@@ -35,7 +35,7 @@ public class vehicleselectAP : UnityEngine.MonoBehaviour
 		decompte++;
 		if (decompte == 3)
 		{
-			decompte += -3;
+			decompte -= 3;
 		}
 		if (decompte == 0)
 		{
