@@ -24,19 +24,15 @@ public class utimateControl : UnityEngine.MonoBehaviour
 
 	public virtual new void control()
 	{
-		UnityEngine.GameObject group3 = null;
-		UnityEngine.GameObject group4 = null;
-		UnityEngine.GameObject group1 = null;
-		UnityEngine.GameObject group2 = null;
-		group1 = UnityEngine.GameObject.FindWithTag(Group1Tag);
-		group2 = UnityEngine.GameObject.FindWithTag(Group2Tag);
-		group3 = UnityEngine.GameObject.FindWithTag(Group3Tag);
-		group4 = UnityEngine.GameObject.FindWithTag(Group4Tag);
+		UnityEngine.GameObject group1 = UnityEngine.GameObject.FindWithTag(Group1Tag);
+		UnityEngine.GameObject group2 = UnityEngine.GameObject.FindWithTag(Group2Tag);
+		UnityEngine.GameObject group3 = UnityEngine.GameObject.FindWithTag(Group3Tag);
+		UnityEngine.GameObject group4 = UnityEngine.GameObject.FindWithTag(Group4Tag);
 		int touchCount = UnityEngine.Input.touchCount;
 		for (int i = 0; i < touchCount; i++)
 		{
 			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.GetTouch(i).position);
-			UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
+			UnityEngine.RaycastHit hit;
 			if (UnityEngine.Physics.Raycast(ray, out hit))
 			{
 				if (hit.collider.tag == "ctrld1")
