@@ -3,7 +3,7 @@ using System;
 [Serializable]
 public class StepMover : UnityEngine.MonoBehaviour
 {
-	private int score;
+	private int step;
 
 	public int RotateX;
 
@@ -29,20 +29,20 @@ public class StepMover : UnityEngine.MonoBehaviour
 
 	public virtual new void OnMouseDown()
 	{
-		score++;
-		if (score == 1)
+		step++;
+		if (step == 1)
 		{
 			gameObject.transform.Rotate(new UnityEngine.Vector3(RotateX, RotateY, RotateZ));
 			gameObject.transform.Translate(new UnityEngine.Vector3(TranslateX, TranslateY, TranslateZ));
 		}
-		if (score == 2)
+		if (step == 2)
 		{
 			gameObject.transform.Rotate(new UnityEngine.Vector3(0, 0, 0));
 			gameObject.transform.Translate(new UnityEngine.Vector3(SecondStepX, SecondStepY, SecondStepZ));
 		}
-		if (score == 3)
+		if (step == 3)
 		{
-			score -= 2;
+			step -= 2;
 		}
 	}
 
